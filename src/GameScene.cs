@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+public class GameScene : MonoBehaviour
+{
+    public void gameScene()
+    {
+        LoadingPanel.info.LoadScene(1);
+    }
+}
