@@ -23,7 +23,7 @@ public class CurrencyConverter : MonoBehaviour {
         }
     }
 
-    public string GetCurrencyIntoString(float valueToConvert, bool currencyPerSec, bool CurrencyPerClick)
+    public string GetCurrencyIntoString(float valueToConvert, bool currencyPerSec = false, bool CurrencyPerClick = false)
     {
         string convertedString;
         if (valueToConvert >= 10000000000000000000)

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
-using UnityEngine.Purchasing.Security;
 
 public class Purchaser : MonoBehaviour, IStoreListener
 {
