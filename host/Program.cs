@@ -21,6 +21,8 @@ namespace Host
             Engine.RegisterScene(0, MenuScene.Build);
             Engine.RegisterScene(1, PlayScene.Build);
             Engine.Start(0);
+            // The first frame, as a launch shows it: the menu's Starts run.
+            Engine.Step(FrameStep);
         }
 
         /// <summary>
