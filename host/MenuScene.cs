@@ -84,7 +84,7 @@ namespace Host
             Btn(facebook.gameObject, () => facebook.ToFacebook());
             // URLOpen sits on the SendLove button: SendingLove hides its own object at the end.
             URLOpen urlOpen = Obj("SendLove", 540f, 500f).AddComponent<URLOpen>();
-            urlOpen.pageUrl = "https://www.example.com/tapnbuild";
+            urlOpen.pageUrl = "https://www.example.com/game";
             Btn(urlOpen.gameObject, () => urlOpen.SendLove());
             Btn(Obj("GoToURL", 540f, 400f), () => urlOpen.GoToURL());
             GameObject sentLove = Label("SentLove", "Thank you for the love!", 540f, 300f).gameObject;

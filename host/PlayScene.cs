@@ -43,7 +43,7 @@ namespace Host
             clouds.fadeInSpeed = 1f;
             clouds.fadeOutSpeed = 1f;
             Img(Obj("BackgroundUFO", background, 350f, 700f)).gameObject.AddComponent<UfoMove>().rad = 30f;
-            GradientTextMy title = Label("GameTitle", background, "Tap n Build", 0f, 760f).gameObject.AddComponent<GradientTextMy>();
+            GradientTextMy title = Label("GameTitle", background, "Idle Mine", 0f, 760f).gameObject.AddComponent<GradientTextMy>();
             title.grad = TwoColors(Color.yellow, Color.red);
 
             // ---- Loading panel: LoadingPanel.Awake shows it in scene 1 -----------------------
@@ -512,7 +512,7 @@ namespace Host
             Label("AdWarningText", adWarning, "An ad starts in a few seconds", 0f, 0f);
             GameObject sendLove = Obj("SendLove", canvas, 0f, -300f, false);
             URLOpen urlOpen = sendLove.AddComponent<URLOpen>();
-            urlOpen.pageUrl = "https://play.google.com/store/apps/details?id=com.alrevel.tapnbuild";
+            urlOpen.pageUrl = "https://www.example.com/game/rate";
             ButtonOn(sendLove, () => urlOpen.SendLove());
             Label("SendLoveText", sendLove, "Enjoying the game? Send some love!", 0f, 40f);
             GameObject sentLove = Label("SentLoveThanks", canvas, "Thank you for the love!", 0f, -250f).gameObject;
