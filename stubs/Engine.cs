@@ -162,6 +162,7 @@ namespace UnityEngine
             finally { loading = false; }
             foreach (MonoBehaviour b in behaviours.ToList())
                 if (!b.awoken && !b.destroyed && b.gameObject.activeInHierarchy) Wake(b);
+            FlushDestroys();
         }
 
         internal static void AddObject(GameObject go) { objects.Add(go); }
