@@ -46,13 +46,6 @@ namespace Host
             GradientTextMy title = Label("GameTitle", background, "Idle Mine", 0f, 760f).gameObject.AddComponent<GradientTextMy>();
             title.grad = TwoColors(Color.yellow, Color.red);
 
-            // ---- Loading panel: LoadingPanel.Awake shows it in scene 1 -----------------------
-            LoadingPanel loading = Obj("Loading", canvas).AddComponent<LoadingPanel>();
-            GameObject loadingScreen = Obj("LoadingPanel", canvas, 0f, 0f, false);
-            loading.loadingPanel = loadingScreen;
-            loading.loadingTXT = Label("LoadingText", loadingScreen, "Loading", 0f, 100f);
-            loading.slider = NewSlider("LoadingSlider", loadingScreen, 0f, -100f, 0f, 1f, 0f);
-
             // ---- Achievements: the panel waits off screen and slides to (0, 0) ----------------
             PlayGames playGames = Obj("PlayGames", canvas).AddComponent<PlayGames>();
             GameObject achievementPanel = Obj("AchievementPanel", canvas, 0f, 500f, false);
