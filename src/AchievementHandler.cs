@@ -15,7 +15,9 @@ public class AchievementHandler : MonoBehaviour
     List<string> achievementscomplete = new List<string>();
     private void Awake()
     {
-        info = this;
+        // The first live handler is kept; a copy from a reloaded menu scene does not replace it.
+        if (info == null)
+            info = this;
     }
     /// <summary>
     /// Returns true only the first time a name is added, so callers can grant a reward just once.

@@ -75,8 +75,9 @@ public class PlayGames : MonoBehaviour
                 achievementPanel.gameObject.SetActive(false);
                 if (achievementBuffer.Count > 0)
                 {
-                    AchievementDone(achievementBuffer[0]);
+                    string next = achievementBuffer[0];
                     achievementBuffer.RemoveAt(0);
+                    AchievementDone(next);
                 }
 
             }
@@ -97,8 +98,9 @@ public class PlayGames : MonoBehaviour
             {
                 if (achievementBuffer.Count > 0)
                 {
-                    AchievementDone(achievementBuffer[0]);
+                    string next = achievementBuffer[0];
                     achievementBuffer.RemoveAt(0);
+                    AchievementDone(next);
                 }
             }
             else

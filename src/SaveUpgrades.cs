@@ -34,6 +34,7 @@ public class SaveUpgrades : MonoBehaviour
     public ItemManagerWood[] wooditems;
 	// Use this for initialization
 	void Start () {
+        GameInformation.information.gamePlayPage = 1;
         // Only the value 0 takes the load path. Any other value of newGame, including negatives,
         // is treated as a new game: the inspector values are copied out and the resources are
         // reset.
