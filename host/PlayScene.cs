@@ -405,7 +405,9 @@ namespace Host
             GameObject buyNoAds = Btn("BuyNoAds", iapPanel, 250f, 200f, () => iap.BuyNonConsumable()).gameObject;
             GameObject buyPremium = Btn("BuyPremiumPack", iapPanel, -250f, 0f, () => iap.BuyNonConsumable2()).gameObject;
             Btn("RestorePurchases", iapPanel, 250f, 0f, () => iap.RestorePurchases());
-            Btn("PurchaserBuyConsumable", iapPanel, -250f, -200f, () => purchaser.BuyConsumable());
+            // Purchaser's consumable (the harvester product) grants only the entry a flag names, so
+            // its button sets the harvester flag first, as the IAP buy buttons do.
+            Btn("PurchaserBuyConsumable", iapPanel, -250f, -200f, () => products.BuyHarvester(), () => purchaser.BuyConsumable());
             Btn("PurchaserBuyNonConsumable", iapPanel, 250f, -200f, () => purchaser.BuyNonConsumable());
             Btn("PurchaserBuySubscription", iapPanel, -250f, -300f, () => purchaser.BuySubscription());
             Btn("PurchaserRestorePurchases", iapPanel, 250f, -300f, () => purchaser.RestorePurchases());
