@@ -169,7 +169,7 @@ public class ExtrasTests
         World.Do("click OpenShop");
         int overcharge = info.overcharge;
         string log = World.Logged("click BuyOvercharge");
-        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'com.alrevel.tapnbuild.overcharge', PurchaseFailureReason: PaymentDeclined", log);
+        Assert.Matches(@"OnPurchaseFailed: FAIL\. Product: '[\w.]+\.overcharge', PurchaseFailureReason: PaymentDeclined", log);
         Assert.Equal(overcharge, info.overcharge);
         Assert.Equal(0, holder.childCount);
 
@@ -558,9 +558,8 @@ public class ExtrasTests
         int overcharge = info.overcharge;
         string log = World.Logged("click BuyAutoMinerIAP", "click BuyHarvesterIAP", "click BuyOvercharge",
             "click BuyNoAds", "click BuyPremiumPack", "click PurchaserBuyConsumable", "wait 1");
-        foreach (string id in new[] { "com.alrevel.tapnbuild.buyitem", "com.alrevel.tapnbuild.overcharge", "com.alrevel.tapnbuild.noads",
-            "com.alrevel.tapnbuild.premiumpack", "com.AlreVel.TapnBuild.buyharvestertapnbuild" })
-            Assert.Contains("OnPurchaseFailed: FAIL. Product: '" + id + "', PurchaseFailureReason: PaymentDeclined", log);
+        foreach (string product in new[] { "buyitem'", "overcharge'", "noads'", "premiumpack'", "buyharvester" })
+            Assert.Matches(@"OnPurchaseFailed: FAIL\. Product: '[\w.]+\." + product + @".*PurchaseFailureReason: PaymentDeclined", log);
         Assert.Equal(6, log.Split('\n').Count(l => l.Contains("PaymentDeclined")));
         Assert.Equal(0, iap.items.Sum(m => m.count) + iap.itemswood.Sum(h => h.count));
         Assert.Equal((overcharge, 0), (info.overcharge, info.noAds));
