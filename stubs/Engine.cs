@@ -128,7 +128,6 @@ namespace UnityEngine
                     pendingAsync = null;
                     LoadNow(done.scene);
                     done.progress = 1f;
-                    done.isDone = true;
                 }
             }
             if (pendingScene.HasValue)

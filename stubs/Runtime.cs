@@ -156,7 +156,6 @@ namespace UnityEngine
     {
         internal int scene;
         public float progress { get; internal set; }
-        public bool isDone { get; internal set; }
         public bool allowSceneActivation = true;
     }
 }
