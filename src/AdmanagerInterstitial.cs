@@ -21,6 +21,7 @@ public class AdmanagerInterstitial : MonoBehaviour
     bool blinkypanelactive;
     bool sendloveactive;
     bool sentlove;
+    bool adcounteractive;
 
     void Awake()
     {
@@ -77,10 +78,11 @@ public class AdmanagerInterstitial : MonoBehaviour
         }
 
 
-        // The counter stays at or below zero while waiting for an ad, so a new Adcounter coroutine
-        // can start each frame until reset.
-        if (counterforads <= 0)
+        // The counter stays at or below zero while waiting for an ad; the active flag keeps it to
+        // one Adcounter coroutine until the counter is reset.
+        if (counterforads <= 0 && adcounteractive == false)
         {
+            adcounteractive = true;
             blinkypanelactive = false;
             blinkingPanel.SetActive(false);
             StartCoroutine("Adcounter");
@@ -100,6 +102,7 @@ public class AdmanagerInterstitial : MonoBehaviour
         Advertisement.Show("video", options);
         // Reset after Show is called, not after the ad ends.
         counterforads = adreset;
+        adcounteractive = false;
     }
 
     void AdCallbackhandler(ShowResult result)

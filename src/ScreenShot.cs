@@ -7,9 +7,7 @@ public class ScreenShot : MonoBehaviour
  
     public void TakeScreenShot()
     {
-        // Writes the literal file name rather than screenshotFilename, so changing that field does
-        // not change where the capture goes.
-        ScreenCapture.CaptureScreenshot("screenshot.png");
+        ScreenCapture.CaptureScreenshot(screenshotFilename);
 		Debug.Log("Screenshot Taken");
     }
 }

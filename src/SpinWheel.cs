@@ -165,7 +165,8 @@ public class SpinWheel : MonoBehaviour
 
     /// <summary>
     /// Tier 1 is the bonus prize: a quarter of the current amount plus a base. Tier 2 is the low
-    /// prize: a tenth of the current amount plus 10. Tier 3 matches neither tier and gives nothing.
+    /// prize: a tenth of the current amount plus 10. Tier 3 matches neither tier, gives nothing and
+    /// says so.
     /// </summary>
     public void ShufflePrize()
     {
@@ -329,6 +330,11 @@ public class SpinWheel : MonoBehaviour
                     GameInformation.information.wood += Mathf.RoundToInt((GameInformation.information.wood + 10) / 10);
                 }
             }
+        }
+        //none
+        if (getprize == 3)
+        {
+            fullPrize = "Sorry, No Prize This Time";
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the ads service (UnityEngine.Advertisements): no network and no video. Once
-// initialized an ad is always ready; Show "plays" it and answers before it returns.
+// initialized an ad is ready unless a test holds it back; Show "plays" it and answers before it
+// returns.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -23,9 +24,12 @@ namespace UnityEngine.Advertisements
 
         public static bool isShowing { get; private set; }
 
+        /// <summary>Whether the next ad has loaded; a test may hold it back.</summary>
+        public static bool loaded = true;
+
         public static void Initialize(string gameId, bool testMode) { Advertisement.gameId = gameId; }
 
-        public static bool IsReady() { return gameId != null; }
+        public static bool IsReady() { return gameId != null && loaded; }
         public static bool IsReady(string placementId) { return IsReady(); }
 
         public static void Show(string placementId, ShowOptions options)
@@ -41,6 +45,7 @@ namespace UnityEngine.Advertisements
         {
             gameId = null;
             result = ShowResult.Finished;
+            loaded = true;
             shownCount = 0;
         }
     }

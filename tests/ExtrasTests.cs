@@ -158,6 +158,14 @@ public class ExtrasTests
         Assert.Contains("Ad shown: video", log);
         Assert.Equal((false, true, 1), (Active("AdWarningPanel"), Active("PrizeWheel"), info.rewardplayer));
         Assert.InRange(inter.counterforads, 239f, 240f);
+
+        int shown = Advertisement.shownCount;   // an ad slow to load is shown once when it comes
+        Advertisement.loaded = false;
+        inter.counterforads = 0.05f;
+        World.Do("wait 0.5");
+        Advertisement.loaded = true;
+        World.Do("wait 0.1");
+        Assert.Equal(shown + 1, Advertisement.shownCount);
     }
 
     [Fact]
@@ -266,17 +274,17 @@ public class ExtrasTests
     public void J29_ScreenshotIsWritten()
     {
         Play();
-        string file = Path.Combine(Application.persistentDataPath, "screenshot.png");
+        string file = Path.Combine(Application.persistentDataPath, "other.png");
         string before = ScreenShot.screenshotFilename;
         try
         {
-            ScreenShot.screenshotFilename = "other.png";   // the field does not steer the file
+            ScreenShot.screenshotFilename = "other.png";   // the field names the file
             Assert.Contains("Screenshot Taken", World.Logged("click TakeScreenShot"));
         }
         finally { ScreenShot.screenshotFilename = before; }
         byte[] png = File.ReadAllBytes(file);
         Assert.Equal(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, png.Take(8).ToArray());
-        Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "other.png")));
+        Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "screenshot.png")));
     }
 
     [Fact]
@@ -405,15 +413,16 @@ public class ExtrasTests
             World.Do("wait 4");
         }
 
+        SetRes(info, 100f);
+        Assert.Contains("Ad Failed!!!", AdAndSpin(ShowResult.Failed));
+        Assert.All(Res(info), r => Assert.Equal(100f, r));
+        Assert.Equal("Sorry, No Prize This Time", wheel.prizeamounttext.text);
+        World.Do("wait 4");
+
         SetRes(info, -10f);                     // the low amount rounds to 0
         AdAndSpin(ShowResult.Skipped);
         Assert.Equal("Sorry, No Prize This Time", wheel.prizeamounttext.text);
         Assert.All(Res(info), r => Assert.Equal(-10f, r));
-        World.Do("wait 4");
-
-        SetRes(info, 100f);
-        Assert.Contains("Ad Failed!!!", AdAndSpin(ShowResult.Failed));
-        Assert.All(Res(info), r => Assert.Equal(100f, r));
     }
 
     [Fact]
