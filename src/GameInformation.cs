@@ -405,7 +405,13 @@ public class GameInformation : MonoBehaviour {
             Debug.Log("Game Loaded");
             // Awake runs before Start, so values read here, such as audioVolume, are already in
             // place when Start applies them.
-            Load();
+            try {
+                Load();
+            } catch (Exception e) {
+                // A truncated or corrupt file leaves the fields as they are, and this copy still
+                // goes on to the singleton check below.
+                Debug.Log("Save file could not be loaded: " + e.Message);
+            }
         }
 
         // Only the first instance survives: it is kept across scene loads and becomes the shared
@@ -831,13 +837,13 @@ public class GameInformation : MonoBehaviour {
             // The binder means that only PlayerData can come out of the file. Any other type name
             // makes Deserialize throw, and the exception leaves Load before any field is assigned.
             bf.Binder = new PlayerDataBinder();
-            FileStream file = File.Open(Application.persistentDataPath + "/Player.dat", FileMode.Open);
-            // The cast assumes the root object is PlayerData, which the binder enforces. A
-            // truncated or corrupt file throws here instead.
-            PlayerData data = (PlayerData)bf.Deserialize(file);
-            // The file is closed before the fields are copied, so a failure in the copy does not
-            // keep the file open.
-            file.Close();
+            PlayerData data;
+            // The file is closed before the fields are copied, and also when Deserialize throws.
+            using (FileStream file = File.Open(Application.persistentDataPath + "/Player.dat", FileMode.Open)) {
+                // The cast assumes the root object is PlayerData, which the binder enforces. A
+                // truncated or corrupt file throws here instead.
+                data = (PlayerData)bf.Deserialize(file);
+            }
 
             // From here on, the values overwrite whatever Awake or the Inspector set, including
             // defaults such as picksperclick = 1 and audioVolume = 0.5.

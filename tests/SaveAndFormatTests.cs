@@ -79,6 +79,15 @@ namespace Tests
 
             Assert.Throws<SerializationException>(() => info.Load());
             Assert.Equal(77, info.pick);
+
+            // A truncated file at launch: the game still starts with its information in place.
+            info.Save();
+            string path = Application.persistentDataPath + "/Player.dat";
+            byte[] saved = File.ReadAllBytes(path);
+            File.WriteAllBytes(path, saved[..(saved.Length / 2)]);
+            World.Boot(Application.persistentDataPath);
+            Assert.NotNull(World.Info);
+            Assert.Empty(Engine.Errors);
         }
 
         [Fact]
