@@ -263,9 +263,7 @@ public class CastleLevels : MonoBehaviour {
                     {
                         Transform castle = Instantiate(castlePrefabTop, transform.position, transform.rotation);
                         castle.SetParent(castleHolder.transform);
-                        // Rebuild steps move the holder by 1400, not the 120 used when building
-                        // live.
-                        castleHolder.transform.position -= new Vector3(0, 1400, 0);                
+                        castleHolder.transform.position -= new Vector3(0, 120, 0);                
                         castle.transform.localScale = new Vector3(1, 1, 1);
                         // loadCastle is counted from zero, so the label shows loadCastle plus one.
                         castle.GetComponentInChildren<Text>().text = "Castle Level " + (loadCastle + 1);
@@ -277,7 +275,7 @@ public class CastleLevels : MonoBehaviour {
                     {
                         Transform castle = Instantiate(castlePrefab, transform.position, transform.rotation);
                         castle.SetParent(castleHolder.transform);
-                        castleHolder.transform.position -= new Vector3(0, 1400, 0);                     
+                        castleHolder.transform.position -= new Vector3(0, 120, 0);                     
                         castle.transform.localScale = new Vector3(1, 1, 1);
                         castle.GetComponentInChildren<Text>().text = "Castle Level " + (loadCastle+1);
                         castle.GetComponentInChildren<Text>().fontSize = 22;

@@ -84,13 +84,11 @@ public class ItemManagerWater : MonoBehaviour {
             yieldAmount[0].text = (tickValue * (count + 1)).ToString();
             yieldAmount[1].text = (GameInformation.information.waterperclick * 2).ToString();
 
-            // The button is disabled only inside the count == 1 branch, and maxCount is 3, so that
-            // branch never disables it.
             if(count == 1) {
                 playGames.AchievementDone("Water Pump Aquired");
-                if (count >= maxCount) {
-                    disableButton.interactable = false;
-                }
+            }
+            if (count >= maxCount) {
+                disableButton.interactable = false;
             }
 
         }
@@ -102,7 +100,7 @@ public class ItemManagerWater : MonoBehaviour {
             costs[0].color = affordable;
             costs[0].transform.parent.GetComponent<Image>().color = affordable;
         }
-        else if (energy > 1 && costs[0].color != standard) {
+        else if (energy > 0 && costs[0].color != standard) {
             costs[0].color = textStandard;
             costs[0].transform.parent.GetComponent<Image>().color = standard;
         }
@@ -110,7 +108,7 @@ public class ItemManagerWater : MonoBehaviour {
         if ((count < maxCount && cost > 0 && GameInformation.information.pick >= cost)) {
             costs[1].color = affordable;
             costs[1].transform.parent.GetComponent<Image>().color = affordable;
-        } else if (cost > 0 && GameInformation.information.pick < cost && costs[1].color != standard) {
+        } else if (cost > 0 && costs[1].color != standard) {
             costs[1].color = textStandard;
             costs[1].transform.parent.GetComponent<Image>().color = standard;
         }
@@ -119,7 +117,7 @@ public class ItemManagerWater : MonoBehaviour {
         if ((count < maxCount && cost > 0 && GameInformation.information.wood >= cost)) {
             costs[2].color = affordable;
             costs[2].transform.parent.GetComponent<Image>().color = affordable;
-        } else if (cost > 0 && GameInformation.information.wood < cost && costs[2].color != standard) {
+        } else if (cost > 0 && costs[2].color != standard) {
             costs[2].color = textStandard;
             costs[2].transform.parent.GetComponent<Image>().color = standard;
         }

@@ -51,6 +51,7 @@ public class SaveUpgrades : MonoBehaviour
             items[0].goldcost = GameInformation.information.item2goldcost;
             items[0].diamondcost = GameInformation.information.item2diamondcost;
             items[0].count = GameInformation.information.item2count;
+            items[0].tickValue = GameInformation.information.item2tickValue;
 
             items[1].pickcost = GameInformation.information.item3pickcost;
             items[1].woodcost = GameInformation.information.item3woodcost;
@@ -59,6 +60,7 @@ public class SaveUpgrades : MonoBehaviour
             items[1].goldcost = GameInformation.information.item3goldcost;
             items[1].diamondcost = GameInformation.information.item3diamondcost;
             items[1].count = GameInformation.information.item3count;
+            items[1].tickValue = GameInformation.information.item3tickValue;
 
             items[2].pickcost = GameInformation.information.item4pickcost;
             items[2].woodcost = GameInformation.information.item4woodcost;
@@ -67,6 +69,7 @@ public class SaveUpgrades : MonoBehaviour
             items[2].goldcost = GameInformation.information.item4goldcost;
             items[2].diamondcost = GameInformation.information.item4diamondcost;
             items[2].count = GameInformation.information.item4count;
+            items[2].tickValue = GameInformation.information.item4tickValue;
 
             items[3].pickcost = GameInformation.information.item5pickcost;
             items[3].woodcost = GameInformation.information.item5woodcost;
@@ -75,6 +78,7 @@ public class SaveUpgrades : MonoBehaviour
             items[3].goldcost = GameInformation.information.item5goldcost;
             items[3].diamondcost = GameInformation.information.item5diamondcost;
             items[3].count = GameInformation.information.item5count;
+            items[3].tickValue = GameInformation.information.item5tickValue;
 
             items[4].pickcost = GameInformation.information.item6pickcost;
             items[4].woodcost = GameInformation.information.item6woodcost;
@@ -83,6 +87,7 @@ public class SaveUpgrades : MonoBehaviour
             items[4].goldcost = GameInformation.information.item6goldcost;
             items[4].diamondcost = GameInformation.information.item6diamondcost;
             items[4].count = GameInformation.information.item6count;
+            items[4].tickValue = GameInformation.information.item6tickValue;
 
             items[5].pickcost = GameInformation.information.item7pickcost;
             items[5].woodcost = GameInformation.information.item7woodcost;
@@ -91,6 +96,7 @@ public class SaveUpgrades : MonoBehaviour
             items[5].goldcost = GameInformation.information.item7goldcost;
             items[5].diamondcost = GameInformation.information.item7diamondcost;
             items[5].count = GameInformation.information.item7count;
+            items[5].tickValue = GameInformation.information.item7tickValue;
 
             items[6].pickcost = GameInformation.information.item8pickcost;
             items[6].woodcost = GameInformation.information.item8woodcost;
@@ -99,6 +105,7 @@ public class SaveUpgrades : MonoBehaviour
             items[6].goldcost = GameInformation.information.item8goldcost;
             items[6].diamondcost = GameInformation.information.item8diamondcost;
             items[6].count = GameInformation.information.item8count;
+            items[6].tickValue = GameInformation.information.item8tickValue;
 
             // The wood items pair index for index: wooditems[k] with wooditem k, for k from 0 to
             // 5.
@@ -109,6 +116,7 @@ public class SaveUpgrades : MonoBehaviour
             wooditems[0].goldcost = GameInformation.information.wooditem0goldcost;
             wooditems[0].diamondcost = GameInformation.information.wooditem0diamondcost;
             wooditems[0].count = GameInformation.information.wooditem0count;
+            wooditems[0].tickValue = GameInformation.information.wooditem0tickValue;
 
             wooditems[1].pickcost = GameInformation.information.wooditem1pickcost;
             wooditems[1].woodcost = GameInformation.information.wooditem1woodcost;
@@ -117,6 +125,7 @@ public class SaveUpgrades : MonoBehaviour
             wooditems[1].goldcost = GameInformation.information.wooditem1goldcost;
             wooditems[1].diamondcost = GameInformation.information.wooditem1diamondcost;
             wooditems[1].count = GameInformation.information.wooditem1count;
+            wooditems[1].tickValue = GameInformation.information.wooditem1tickValue;
 
 
             wooditems[2].pickcost = GameInformation.information.wooditem2pickcost;
@@ -126,6 +135,7 @@ public class SaveUpgrades : MonoBehaviour
             wooditems[2].goldcost = GameInformation.information.wooditem2goldcost;
             wooditems[2].diamondcost = GameInformation.information.wooditem2diamondcost;
             wooditems[2].count = GameInformation.information.wooditem2count;
+            wooditems[2].tickValue = GameInformation.information.wooditem2tickValue;
 
             wooditems[3].pickcost = GameInformation.information.wooditem3pickcost;
             wooditems[3].woodcost = GameInformation.information.wooditem3woodcost;
@@ -134,6 +144,7 @@ public class SaveUpgrades : MonoBehaviour
             wooditems[3].goldcost = GameInformation.information.wooditem3goldcost;
             wooditems[3].diamondcost = GameInformation.information.wooditem3diamondcost;
             wooditems[3].count = GameInformation.information.wooditem3count;
+            wooditems[3].tickValue = GameInformation.information.wooditem3tickValue;
 
             wooditems[4].pickcost = GameInformation.information.wooditem4pickcost;
             wooditems[4].woodcost = GameInformation.information.wooditem4woodcost;
@@ -142,6 +153,7 @@ public class SaveUpgrades : MonoBehaviour
             wooditems[4].goldcost = GameInformation.information.wooditem4goldcost;
             wooditems[4].diamondcost = GameInformation.information.wooditem4diamondcost;
             wooditems[4].count = GameInformation.information.wooditem4count;
+            wooditems[4].tickValue = GameInformation.information.wooditem4tickValue;
 
             wooditems[5].pickcost = GameInformation.information.wooditem5pickcost;
             wooditems[5].woodcost = GameInformation.information.wooditem5woodcost;
@@ -150,6 +162,7 @@ public class SaveUpgrades : MonoBehaviour
             wooditems[5].goldcost = GameInformation.information.wooditem5goldcost;
             wooditems[5].diamondcost = GameInformation.information.wooditem5diamondcost;
             wooditems[5].count = GameInformation.information.wooditem5count;
+            wooditems[5].tickValue = GameInformation.information.wooditem5tickValue;
 
             // The upgrades pair index for index: upgrades[k] with upgrade k, for k from 0 to 6.
             // Upgrades carry costs and a count but no tickValue.

@@ -216,7 +216,7 @@ public class UpgradeManager : MonoBehaviour
             {
                 GameInformation.information.ironpickaxe = 1;
             }
-            if (gameObject.name == "Ultimate Pickaxe")
+            if (gameObject.name == "Golden Pickaxe")
             {
                 GameInformation.information.goldenpickaxe = 1;
             }

@@ -206,6 +206,10 @@ namespace Tests
             Assert.Equal((2f, 4, 1, 1), (Info.pick, Info.picksperclick, Info.stonepickaxe, Info.currentPickaxe));
             Assert.True(Visible("BetterPickaxeImage") && !Visible("BasicPickaxeImage"));
             Assert.Equal("64", Shown("BetterPickaxeCostPick"));
+            World.Do("click FreeUltimatePickaxe");
+            Assert.Equal(0, Info.goldenpickaxe);
+            World.Do("click FreeGoldenPickaxe");
+            Assert.Equal(1, Info.goldenpickaxe);
             Assert.Empty(Engine.Errors);
         }
 
@@ -352,7 +356,7 @@ namespace Tests
             World.Do(buys);
             Assert.DoesNotContain(new[] { "GoldenAutoMinerBuyPanel", "GoldenHarvesterBuyPanel", "GoldenPickaxeBuyPanel", "GoldenAxeBuyPanel", "WaterPumpBuyPanel" }, Visible);
             Assert.False(((ItemManager)entries[0]).disableButton.interactable || ((UpgradeManager)entries[2]).disableButton.interactable
-                || ((UpgradeManagerWood)entries[3]).disableButton.interactable);
+                || ((UpgradeManagerWood)entries[3]).disableButton.interactable || ((ItemManagerWater)entries[4]).disableButton.interactable);
             Assert.Equal((27, "12"), (Info.waterperclick, Shown("WaterPerSec")));
             float pick = Info.pick;
             Assert.Contains("no active object", World.Do("click BuyGoldenAutoMiner"));
@@ -456,16 +460,22 @@ namespace Tests
             Info.currentcastlelvl = 0;
             Clicks("BuildCastle", 3);
             string[] before = ShopEntries().Select(e => Prices(e, true)).ToArray();
+            // Tick values that differ from the scene's (say after an update) come back as saved.
+            Component[] ticking = ShopEntries().Where(e => e is ItemManager || e is ItemManagerWood).ToArray();
+            for (int k = 0; k < ticking.Length; k++) ticking[k].GetType().GetField("tickValue").SetValue(ticking[k], 100 + k);
             World.Do("click SaveGame");
 
             World.Boot(path);
             World.Do("click LoadGame", "wait 2");
             Assert.Equal(before, ShopEntries().Select(e => Prices(e, true)));
+            Assert.Equal(Enumerable.Range(100, 13), ShopEntries().Where(e => e is ItemManager || e is ItemManagerWood)
+                .Select(e => (int)e.GetType().GetField("tickValue").GetValue(e)));
             Assert.Equal((2, true), (World.Find<Windmill>("WindmillEntry").count, Visible("WindmillModel")));
             Assert.Equal(new[] { "102", "7", "3", "39" }, new[] { "WindmillCostPick", "EnergyAmount", "CastleLevel", "CastleCostPick" }.Select(Shown));
             Transform holder = World.Find<Transform>("CastleHolder");
             Assert.Equal(3, holder.childCount);
             Assert.Equal("Castle Level 3", holder.GetChild(2).GetComponentInChildren<Text>().text);
+            Assert.Equal(120f, holder.GetChild(2).position.y - holder.GetChild(1).position.y);  // stacked as when built
             Assert.Empty(Engine.Errors);
         }
 
