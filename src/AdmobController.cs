@@ -38,7 +38,8 @@ public class AdmobController : MonoBehaviour
             Destroy(gameObject);
             return;
         }
-        // Offline at start, timer keeps its serialized value and the countdown still runs.
+        // Offline at start, timer keeps its serialized value and the countdown waits for a
+        // connection.
         if (Application.internetReachability != NetworkReachability.NotReachable)
         {
             if(GameInformation.information.noAds != 0)
@@ -65,7 +66,7 @@ public class AdmobController : MonoBehaviour
         }
         else
         {
-            if(timer > 0f)
+            if(timer > 0f && Application.internetReachability != NetworkReachability.NotReachable)
             {
                 timer -= Time.deltaTime;
                 if(timer <= 0)

@@ -24,9 +24,9 @@ public class FloaterResource : MonoBehaviour {
         if (destination != Vector2.zero)
         {
             transform.position = Vector2.Lerp(transform.position, destination, Time.deltaTime * speed);
-            // Shrinks by 0.5 per second, so scale turns negative after 2 s if the target has not
-            // been reached.
-            myScale -= Time.deltaTime * 0.5f;
+            // Shrinks by 0.5 per second and stays at zero after 2 s if the target has not been
+            // reached.
+            myScale = Mathf.Clamp01(myScale - Time.deltaTime * 0.5f);
             transform.localScale = new Vector2(myScale, myScale);
 
             if (Vector2.Distance(transform.position, destination) < 0.2f)

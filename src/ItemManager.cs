@@ -185,7 +185,7 @@ public class ItemManager : MonoBehaviour {
         if ((count < maxCount && energy > 0 && GameInformation.information.energy >= energy)) {
             costs[1].color = affordable;
             costs[1].transform.parent.GetComponent<Image>().color = affordable;
-        } else if (energy > 1 && costs[1].color != standard) {
+        } else if (energy > 0 && costs[1].color != standard) {
             costs[1].color = textStandard;
             costs[1].transform.parent.GetComponent<Image>().color = standard;
         }

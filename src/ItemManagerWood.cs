@@ -136,7 +136,7 @@ public class ItemManagerWood : MonoBehaviour
         }
         else
         {
-            if (energy > 1 && costs[1].color != standard)
+            if (energy > 0 && costs[1].color != standard)
             {
                 costs[1].color = textStandard;
                 costs[1].transform.parent.GetComponent<Image>().color = standard;

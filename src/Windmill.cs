@@ -142,7 +142,7 @@ public class Windmill : MonoBehaviour
             costs[1].color = affordable;
             costs[1].transform.parent.GetComponent<Image>().color = affordable;
         }
-        else if (cost > 0 && GameInformation.information.pick < cost && costs[1].color != standard )
+        else if (cost > 0 && costs[1].color != standard )
         {
             costs[1].color = textStandard;
             costs[1].transform.parent.GetComponent<Image>().color = standard;
@@ -153,7 +153,7 @@ public class Windmill : MonoBehaviour
             costs[2].color = affordable;
             costs[2].transform.parent.GetComponent<Image>().color = affordable;
         }
-        else if (cost > 0 && GameInformation.information.wood < cost && costs[2].color != standard)
+        else if (cost > 0 && costs[2].color != standard)
         {
             costs[2].color = textStandard;
             costs[2].transform.parent.GetComponent<Image>().color = standard;
