@@ -59,10 +59,10 @@ namespace Tests
                 o.GetComponent<UpgradeManager>(), o.GetComponent<UpgradeManagerWood>(), o.GetComponent<ItemManagerWater>() }).Where(c => c != null).ToArray();
         }
 
-        // ---- One test per job -----------------------------------------------------------------
+        // ---- What the player does -------------------------------------------------------------
 
         [Fact]
-        public void J9_TappingTheRockMinesPicksAndWithAPickaxeOre()
+        public void TappingTheRockMinesPicksAndWithAPickaxeOre()
         {
             Play();
             Clicks("TapPick", 3);
@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J10_J11_TappingTheTreeAndTheWellAddWoodAndWaterPerClick()
+        public void TappingTheTreeAndTheWellAddWoodAndWaterPerClick()
         {
             Play();
             Clicks("TapWood", 2);
@@ -101,7 +101,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_AutoMinersAreBoughtWithEveryCostAndMinePicksEachSecond()
+        public void AutoMinersAreBoughtWithEveryCostAndMinePicksEachSecond()
         {
             Play();
             World.Do("click BuySmallAutoMiner");                    // 0 picks: refused
@@ -144,7 +144,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_HarvestersAreBoughtWithWoodAndChopWoodEachSecond()
+        public void HarvestersAreBoughtWithWoodAndChopWoodEachSecond()
         {
             Play();
             Info.wood = 5;
@@ -165,7 +165,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_TheWaterPumpNeedsEnergyTriplesWaterPerClickAndPumpsEachSecond()
+        public void TheWaterPumpNeedsEnergyTriplesWaterPerClickAndPumpsEachSecond()
         {
             Play();
             Info.pick = 100; Info.wood = 100;
@@ -188,7 +188,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J15_PickaxesRaisePicksPerClickSwitchTheImageAndSetTheirFlag()
+        public void PickaxesRaisePicksPerClickSwitchTheImageAndSetTheirFlag()
         {
             Play();
             Info.pick = 5;
@@ -214,7 +214,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J16_AxesRaiseWoodPerClickAndSwitchTheImage()
+        public void AxesRaiseWoodPerClickAndSwitchTheImage()
         {
             Play();
             Info.wood = 9;
@@ -237,7 +237,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J17_WindmillsNeedCastleLevelOneAndAddEnergy()
+        public void WindmillsNeedCastleLevelOneAndAddEnergy()
         {
             Play();
             Info.pick = 100; Info.wood = 100;
@@ -257,7 +257,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J18_EachCastleLevelPaysFourCostsAndStacksAPiece()
+        public void EachCastleLevelPaysFourCostsAndStacksAPiece()
         {
             Play();
             Info.pick = 100; Info.wood = 100; Info.water = 100; Info.stone = 19;
@@ -275,7 +275,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J19_AnAchievementSlidesInWithAPrizeAndTheNextWaitsItsTurn()
+        public void AnAchievementSlidesInWithAPrizeAndTheNextWaitsItsTurn()
         {
             Play();
             Info.pick = 30;
@@ -296,7 +296,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J20_SaveGameWritesThePlayerAndAchievementFiles()
+        public void SaveGameWritesThePlayerAndAchievementFiles()
         {
             string path = World.NewDataPath();
             Play(path);
@@ -311,7 +311,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J21_QuitToMainMenuSavesWithoutTheDoubleTapBonusAndPausingSavesToo()
+        public void QuitToMainMenuSavesWithoutTheDoubleTapBonusAndPausingSavesToo()
         {
             string path = World.NewDataPath();
             Play(path);
@@ -331,7 +331,7 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
-        // ---- The rules the jobs rest on ---------------------------------------------------------
+        // ---- The rules underneath ---------------------------------------------------------------
 
         [Fact]
         public void EachKindOfShopEntryRaisesItsCostsByItsFactorAndClosesAtMaxCount()

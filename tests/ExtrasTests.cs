@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests;
 
-/// <summary>Scene 1's extras (J22–J31): the UFO, ads and the prize wheel, the shop, sound, speed,
+/// <summary>Scene 1's extras: the UFO, ads and the prize wheel, the shop, sound, speed,
 /// panels, screenshot, shuffle and effects; then the rules they rest on.</summary>
 public class ExtrasTests
 {
@@ -74,10 +74,10 @@ public class ExtrasTests
             .Select(t => t.GetComponentInChildren<Text>().text).ToList();
     }
 
-    // ---- One test per job -------------------------------------------------------------
+    // ---- What the player does ---------------------------------------------------------
 
     [Fact]
-    public void J22_UfoComesIsBeatenAndItsDoubleTapEnds()
+    public void UfoComesIsBeatenAndItsDoubleTapEnds()
     {
         GameInformation info = Play();
         info.picksperclick = 3; info.woodperclick = 2; info.waterperclick = 5;
@@ -111,7 +111,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J23_RewardedAdSpinsTheWheelAndPaysTheBonus()
+    public void RewardedAdSpinsTheWheelAndPaysTheBonus()
     {
         GameInformation info = Play();
         AdManager ads = World.Find<AdManager>("AdManager");
@@ -136,7 +136,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J24_InterstitialPromptsWarnsAndShowsAnAdThenTheWheel()
+    public void InterstitialPromptsWarnsAndShowsAnAdThenTheWheel()
     {
         GameInformation info = Play();
         var inter = World.Find<AdmanagerInterstitial>("AdmanagerInterstitial");
@@ -169,7 +169,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J25_ShopRefusesUnpaidAndGrantsWithStarsWhenPaid()
+    public void ShopRefusesUnpaidAndGrantsWithStarsWhenPaid()
     {
         GameInformation info = Play();
         ItemManager small = World.Find<ItemManager>("SmallAutoMinerEntry");
@@ -192,7 +192,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J26_MusicToggleAndVolumeSlider()
+    public void MusicToggleAndVolumeSlider()
     {
         GameInformation info = Play();
         string[] sources = { "BackgroundMusic", "TapPick", "TapWood", "TapWater" };
@@ -215,7 +215,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J27_FastForwardPauseAndShopPanel()
+    public void FastForwardPauseAndShopPanel()
     {
         GameInformation info = Play();
         World.Do("click FastForward");
@@ -240,7 +240,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J28_PanelsOpenAndClose()
+    public void PanelsOpenAndClose()
     {
         Play();
         World.Do("click OpenCloseInfo");
@@ -271,7 +271,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J29_ScreenshotIsWritten()
+    public void ScreenshotIsWritten()
     {
         Play();
         string file = Path.Combine(Application.persistentDataPath, "other.png");
@@ -288,7 +288,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J30_ShuffleFillsItsLabelsAndPicksOne()
+    public void ShuffleFillsItsLabelsAndPicksOne()
     {
         GameInformation info = Play();
         Shuffle shuffle = World.Find<Shuffle>("ShufflePrize");
@@ -306,7 +306,7 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void J31_EffectsRunEveryFrame()
+    public void EffectsRunEveryFrame()
     {
         GameInformation info = Play();
         info.currentcastlelvl = 1; info.pick = 100; info.wood = 100;
@@ -335,7 +335,7 @@ public class ExtrasTests
         Assert.All(seen, v => Assert.True(v.Value.Count > 1, v.Key + " did not change"));
     }
 
-    // ---- The rules the jobs rest on ----------------------------------------------------
+    // ---- The rules underneath ----------------------------------------------------------
 
     [Fact]
     public void UfoGainsTenHealthPerDefeatAndIsRearmedOnlyAfterADefeat()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The main menu (scene 0), jobs J1-J8, played through the host's commands.</summary>
+    /// <summary>The main menu (scene 0), played through the host's commands.</summary>
     public class MenuTests
     {
         static int Scene { get { return SceneManager.GetActiveScene().buildIndex; } }
@@ -26,7 +26,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_StartLoadsTheSaveKeepsOneInformationShowsVersionAndFloatsTouches()
+        public void StartLoadsTheSaveKeepsOneInformationShowsVersionAndFloatsTouches()
         {
             BootWithSave(info => { info.pick = 321; AchievementHandler.info.AchievementDone("Tapper"); });
             GameInformation information = World.Info;
@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_NewGameLoadsTheGameFreshOrAsksFirstWhenASaveExists()
+        public void NewGameLoadsTheGameFreshOrAsksFirstWhenASaveExists()
         {
             World.Boot();
             World.Info.pick = 500;
@@ -88,7 +88,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_LoadGameShowsTheSavedGameOrSaysThereIsNone()
+        public void LoadGameShowsTheSavedGameOrSaysThereIsNone()
         {
             BootWithSave(info => { info.currentcastlelvl = 2; info.item2count = 1; info.item2pickcost = 17.5f; info.wood = 42; });
             World.Info.wood = 0;
@@ -109,7 +109,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_ContinueTakesTheValuesInMemoryToTheGame()
+        public void ContinueTakesTheValuesInMemoryToTheGame()
         {
             World.Boot();
             World.Info.wood = 77;
@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_AboutOpensAndClosesItsPanel()
+        public void AboutOpensAndClosesItsPanel()
         {
             World.Boot();
             Assert.Contains("AboutText: ", World.Do("click About", "show"));
@@ -130,7 +130,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_QuitButtonExitObjectAndBackKeyEachEndTheProgram()
+        public void QuitButtonExitObjectAndBackKeyEachEndTheProgram()
         {
             foreach (string command in new[] { "click Quit", "click Exit", "key escape" })
             {
@@ -142,7 +142,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J7_StartMenuAdShowsAndLogsItsResult()
+        public void StartMenuAdShowsAndLogsItsResult()
         {
             World.Boot();
             string log = World.Logged("click StartMenuAd", "wait 0.1");
@@ -152,7 +152,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_LinksOpenTheirAddressAndSendLoveRewardsThenHides()
+        public void LinksOpenTheirAddressAndSendLoveRewardsThenHides()
         {
             World.Boot();
             Assert.Contains("Open URL: https://www.facebook.com/", World.Logged("click Facebook"));

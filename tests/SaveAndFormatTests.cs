@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The rules the jobs rest on that need no scene: amounts as text, and the two save files.</summary>
+    /// <summary>The rules that need no scene: amounts as text, and the two save files.</summary>
     public class SaveAndFormatTests
     {
         static CurrencyConverter Converter()
