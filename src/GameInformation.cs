@@ -433,9 +433,8 @@ public class GameInformation : MonoBehaviour {
         // This counts one per Start of a kept instance. The count only lasts across sessions
         // because achievementPlayer is written into the save file.
         achievementPlayer++;
-        // -1 is the same value as SleepTimeout.NeverSleep, so the screen stays on while the game
-        // runs.
-        Screen.sleepTimeout = -1;
+        // The screen stays on while the game runs.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // With vSync off, the frame rate follows Application.targetFrameRate and not the display
         // refresh.
         QualitySettings.vSyncCount = 0;
