@@ -76,10 +76,8 @@ public class FloatResource : MonoBehaviour {
 			res = Mathf.FloorToInt(Random.Range(0, floaterPrefabs.Length - 0.01f));
 		}
 
-        GameObject newLense = null;
-
-        newLense = Instantiate(floaterPrefabs[res], new Vector3(pos.x, pos.y, 0), Quaternion.identity);
-        newLense.transform.SetParent(this.transform);
+        GameObject floater = Instantiate(floaterPrefabs[res], new Vector3(pos.x, pos.y, 0), Quaternion.identity);
+        floater.transform.SetParent(this.transform);
     }
 
     /// <summary>

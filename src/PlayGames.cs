@@ -88,13 +88,11 @@ public class PlayGames : MonoBehaviour
     {
         if (panelTask != 0 )
         {
-            string achieve1 = achieve;
-            achievementBuffer.Add(achieve1);
+            achievementBuffer.Add(achieve);
         }
         else
         {
-            bool b = AchievementHandler.info.AchievementDone(achieve);
-            if (b == false)
+            if (!AchievementHandler.info.AchievementDone(achieve))
             {
                 if (achievementBuffer.Count > 0)
                 {
@@ -107,8 +105,7 @@ public class PlayGames : MonoBehaviour
             {
                 achievementPanel.gameObject.SetActive(true);
                 panelTask = 1;
-                string achieve2 = achieve;
-                prizeTxt2.text = achieve2;
+                prizeTxt2.text = achieve;
                 prizeTxt.text = string.Empty;
             }
         }
@@ -118,46 +115,44 @@ public class PlayGames : MonoBehaviour
 
     private void GivePrize()
     {
-        {
-            int num = Random.Range(1, 100);
-            string prize = string.Empty;
+        int roll = Random.Range(1, 100);
+        string prize = string.Empty;
 
-            if (num <= 1 && num >= 0)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.diamond +16 )/4)) + " Diamonds";
-                GameInformation.information.diamond += Mathf.RoundToInt((GameInformation.information.diamond + 16) / 4);
-            }
-            else if (num <= 3 && num >= 2)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.gold+ 32) / 4)) + " Gold";
-                GameInformation.information.gold += Mathf.RoundToInt((GameInformation.information.gold + 32) / 4);
-            }
-            else if (num <= 10 && num >= 4)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.iron + 100) / 4)) + " Iron";
-                GameInformation.information.iron += Mathf.RoundToInt((GameInformation.information.iron + 100) / 4);
-            }
-            else if (num <= 20 && num >= 11)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.stone + 200) / 4)) + " Stone";
-                GameInformation.information.stone += Mathf.RoundToInt((GameInformation.information.stone + 200) / 4);
-            }
-            else if (num <= 40 && num >= 21)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.water + 1200) / 4)) + " Water";
-                GameInformation.information.water += Mathf.RoundToInt((GameInformation.information.water + 1200) / 4);
-            }
-            else if (num <= 70 && num >= 41)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.pick + 1200) / 4)) + " Picks";
-                GameInformation.information.pick += Mathf.RoundToInt((GameInformation.information.pick + 1200) / 4);
-            }
-            else if (num <= 100 && num >= 71)
-            {
-                prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.wood + 1200) / 4)) + " Wood";
-                GameInformation.information.wood += Mathf.RoundToInt((GameInformation.information.wood + 1200) / 4);
-            }
-            prizeTxt.text = prize;
+        if (roll <= 1 && roll >= 0)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.diamond +16 )/4)) + " Diamonds";
+            GameInformation.information.diamond += Mathf.RoundToInt((GameInformation.information.diamond + 16) / 4);
         }
+        else if (roll <= 3 && roll >= 2)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.gold+ 32) / 4)) + " Gold";
+            GameInformation.information.gold += Mathf.RoundToInt((GameInformation.information.gold + 32) / 4);
+        }
+        else if (roll <= 10 && roll >= 4)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.iron + 100) / 4)) + " Iron";
+            GameInformation.information.iron += Mathf.RoundToInt((GameInformation.information.iron + 100) / 4);
+        }
+        else if (roll <= 20 && roll >= 11)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.stone + 200) / 4)) + " Stone";
+            GameInformation.information.stone += Mathf.RoundToInt((GameInformation.information.stone + 200) / 4);
+        }
+        else if (roll <= 40 && roll >= 21)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.water + 1200) / 4)) + " Water";
+            GameInformation.information.water += Mathf.RoundToInt((GameInformation.information.water + 1200) / 4);
+        }
+        else if (roll <= 70 && roll >= 41)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.pick + 1200) / 4)) + " Picks";
+            GameInformation.information.pick += Mathf.RoundToInt((GameInformation.information.pick + 1200) / 4);
+        }
+        else if (roll <= 100 && roll >= 71)
+        {
+            prize = "+++" + CurrencyConverter.Instance.GetCurrencyIntoString(Mathf.RoundToInt((GameInformation.information.wood + 1200) / 4)) + " Wood";
+            GameInformation.information.wood += Mathf.RoundToInt((GameInformation.information.wood + 1200) / 4);
+        }
+        prizeTxt.text = prize;
     }
 }

@@ -206,7 +206,6 @@ public class Purchaser : MonoBehaviour, IStoreListener
         // Store specific subsystem, for accessing device-specific store features.
         m_StoreExtensionProvider = extensions;
     }
-    private static System.Action<bool> ab;
 
     public void OnInitializeFailed(InitializationFailureReason error)
     {

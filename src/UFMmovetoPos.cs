@@ -36,8 +36,8 @@ public class UFMmovetoPos : MonoBehaviour
         // 1 while flying in, 0 otherwise; set by RandomPos.
         if(moveToPos == 1)
         {
-            var pos = speed * Time.deltaTime;
-            transform.position = Vector3.MoveTowards(transform.position, actualTarget.position, pos);
+            var step = speed * Time.deltaTime;
+            transform.position = Vector3.MoveTowards(transform.position, actualTarget.position, step);
 
             float distance = Vector3.Distance(transform.position, actualTarget.position);
             // MoveTowards never overshoots, so the distance reaches closeEnough exactly on
@@ -54,13 +54,13 @@ public class UFMmovetoPos : MonoBehaviour
         }
         if(moveToPosAway == 1)
         {
-            var pos2 = speed * Time.deltaTime;
-            transform.position = Vector3.MoveTowards(transform.position, actualTarget.position, pos2);
+            var step = speed * Time.deltaTime;
+            transform.position = Vector3.MoveTowards(transform.position, actualTarget.position, step);
             
-            float distance2 = Vector3.Distance(transform.position, actualTarget.position);
+            float distance = Vector3.Distance(transform.position, actualTarget.position);
             // On reaching the away target the next random encounter is scheduled, closing the
             // loop.
-            if(distance2 <= closeEnough)
+            if(distance <= closeEnough)
             {
                 StopCoroutine("GetAway");
                 moveToPosAway = 0;
@@ -71,8 +71,8 @@ public class UFMmovetoPos : MonoBehaviour
 
     public void MoveToPos()
     {
-        var pos = speed * Time.deltaTime;
-        transform.position = Vector3.MoveTowards(transform.position, actualTarget.position, pos);
+        var step = speed * Time.deltaTime;
+        transform.position = Vector3.MoveTowards(transform.position, actualTarget.position, step);
     }
 
     /// <summary>
@@ -81,8 +81,7 @@ public class UFMmovetoPos : MonoBehaviour
     /// </summary>
     public void RandomPos()
     {
-        var setActiveState = GetComponent<Button>().interactable;
-        if(!setActiveState)
+        if(!GetComponent<Button>().interactable)
         {
             GetComponent<Button>().interactable = true;
             GetComponent<UFMTakeDamage>().health = 100 + GetComponent<UFMTakeDamage>().extrahealth;
