@@ -78,8 +78,8 @@ public class Click : MonoBehaviour {
 
         // The integer overload returns 1 to 999. Only the best pickaxe owned is tried, so a roll
         // that fails the top tier's chance gets no ore at all.
-        float chance3 = UnityEngine.Random.Range(1, 1000);
-        if (GameInformation.information.goldenpickaxe == 1 && chance3 <= 5) {
+        float chance = UnityEngine.Random.Range(1, 1000);
+        if (GameInformation.information.goldenpickaxe == 1 && chance <= 5) {
             touchPos = FloatResource.info.RaycastPos();
             if (touchPos != Vector2.zero)
             {
@@ -87,21 +87,21 @@ public class Click : MonoBehaviour {
             }
             // Integer division: 30000 picks per click gives 30000/20000 + 1 = 2 diamonds.
             GameInformation.information.diamond += Mathf.RoundToInt(GameInformation.information.picksperclick / 20000 + 1);
-        } else if (GameInformation.information.ironpickaxe == 1 && chance3 <= 15) {
+        } else if (GameInformation.information.ironpickaxe == 1 && chance <= 15) {
             touchPos = FloatResource.info.RaycastPos();
             if (touchPos != Vector2.zero)
             {
                 FloatResource.info.FloatRes(5, touchPos);
             }
             GameInformation.information.gold += Mathf.RoundToInt((GameInformation.information.picksperclick / 5000) + 1);
-        } else if (GameInformation.information.stonepickaxe == 1 && chance3 <= 60) {
+        } else if (GameInformation.information.stonepickaxe == 1 && chance <= 60) {
             touchPos = FloatResource.info.RaycastPos();
             if (touchPos != Vector2.zero)
             {
                 FloatResource.info.FloatRes(4, touchPos);
             }
             GameInformation.information.iron += Mathf.RoundToInt((GameInformation.information.picksperclick / 1000) + 1);
-        } else if (GameInformation.information.woodenpickaxe == 1 && chance3 <= 500) {
+        } else if (GameInformation.information.woodenpickaxe == 1 && chance <= 500) {
             touchPos = FloatResource.info.RaycastPos();
             if (touchPos != Vector2.zero)
             {

@@ -83,8 +83,8 @@ public class IAP : MonoBehaviour, IStoreListener
             iapNoAds.SetActive(false);
         }
 
-        var item2 = m_StoreController.products.WithID(KItemNonConsumable2);
-        if (item2 != null && item2.hasReceipt)
+        var premiumPack = m_StoreController.products.WithID(KItemNonConsumable2);
+        if (premiumPack != null && premiumPack.hasReceipt)
         {
             GameInformation.information.noAds = 1;
             iapPremium.SetActive(false);

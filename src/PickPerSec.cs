@@ -56,27 +56,27 @@ public class PickPerSec : MonoBehaviour
     }
     public void GetResourceChance()
     {
-        float ynum = UnityEngine.Random.Range(1, 1000);
+        float chance = UnityEngine.Random.Range(1, 1000);
         
-        if (GameInformation.information.autoMiner == 1 && GameInformation.information.goldenpickaxe == 1 && ynum <= 5)
+        if (GameInformation.information.autoMiner == 1 && GameInformation.information.goldenpickaxe == 1 && chance <= 5)
         {
 
             GameInformation.information.diamond += Mathf.RoundToInt(getPicks / 20000 + 1);
 
         }
-        else if (GameInformation.information.autoMiner == 1 && GameInformation.information.ironpickaxe == 1 && ynum <= 20)
+        else if (GameInformation.information.autoMiner == 1 && GameInformation.information.ironpickaxe == 1 && chance <= 20)
         {
 
             GameInformation.information.gold += Mathf.RoundToInt(getPicks / 5000 + 1);
 
         }
-        else if (GameInformation.information.autoMiner == 1 && GameInformation.information.stonepickaxe == 1 && ynum <= 100)
+        else if (GameInformation.information.autoMiner == 1 && GameInformation.information.stonepickaxe == 1 && chance <= 100)
         {
 
             GameInformation.information.iron += Mathf.RoundToInt(getPicks / 1000 + 1);
 
         }
-        else if (GameInformation.information.autoMiner == 1 && GameInformation.information.woodenpickaxe == 1 && ynum <= 500)
+        else if (GameInformation.information.autoMiner == 1 && GameInformation.information.woodenpickaxe == 1 && chance <= 500)
         {
 
             GameInformation.information.stone += Mathf.RoundToInt(getPicks / 100 + 1);

@@ -39,19 +39,19 @@ public class Shuffle : MonoBehaviour
         // The upper bound is exclusive for integers, so getprize is 1 to 4 and exactly one branch
         // below sets prize.
         int getprize = Random.Range(1, 5);
-        if (getprize == 1)
+        if (getprize == ipicks)
         {
             prize = picks.text;
         }
-        if (getprize == 2)
+        if (getprize == ihalfpicks)
         {
             prize = halfpicks.text;
         }
-        if (getprize == 3)
+        if (getprize == iwood)
         {
             prize = wood.text;
         }
-        if (getprize == 4)
+        if (getprize == ihalfwood)
         {
             prize = halfwood.text;
         }

@@ -55,10 +55,10 @@ public class WavingMy : MonoBehaviour
         destroying = moveType;
         speedMax *= 10;
         speedMin *= 10;
-        StartCoroutine(Destro(time));
+        StartCoroutine(DestroyAfter(time));
     }
 
-    IEnumerator Destro(float time)
+    IEnumerator DestroyAfter(float time)
     {
         yield return new WaitForSeconds(time);
         if (destroying == 1)
